@@ -37,10 +37,7 @@ namespace Wand.App.Migrator
             else
             {
                 var index = raw.IndexOf(" ");
-                if (index != -1)
-                {
-                    raw = raw.Substring(index + 1);
-                }
+                raw = index == -1 ? "" : raw.Substring(index + 1);
             }
             // Case-sensitive: only these two exact spellings are swapped, and other casings pass
             // through unchanged.
